@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace MireTia
+{
+    /// <summary>
+    /// Empty marker component.
+    /// </summary>
+    public class DynamicsNull : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Mirrors the shared score on screen each frame; the two methods only add to it.
+/// </summary>
+public class ScoreManager : MonoBehaviour
+{
+    public Text scoreText;
+    private int score;
+    void Update()
+    {
+        // Reads the static total every frame, so points added anywhere else appear on the next
+        // frame.
+        score = Variaveis.scoRe;
+        scoreText.text = score.ToString();
+    }
+
+    public void TakeObj(){
+        Variaveis.scoRe +=50;
+    }
+
+    public void CorrectAnswer(){
+        Variaveis.scoRe +=100;
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows a prompt while the player is inside the trigger and opens the bed text on T.
+/// </summary>
+public class TriggerCama : MonoBehaviour
+{
+    [SerializeField] private Image camaCustomImagem;
+    public ObjetoRealGame cama;
+
+    private void OnTriggerEnter(Collider other){
+        if(other.CompareTag("Player")){
+            camaCustomImagem.enabled = true;
+        }
+    }
+
+    private void OnTriggerExit(Collider other){
+        if(other.CompareTag("Player")){
+            camaCustomImagem.enabled = false;
+        }
+    }
+
+    private void Update(){
+        // GetKey is true every frame T is held, restarting the text each frame from its first
+        // line.
+        if(Input.GetKey(KeyCode.T) && camaCustomImagem.enabled){
+            FindObjectOfType<TextManagerCama>().StartDialogue(cama);
+        }
+    }
+}

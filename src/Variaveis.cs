@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Static counters shared across scenes; they keep their values on scene loads until the domain
+/// reloads.
+/// </summary>
+public class Variaveis : MonoBehaviour
+{
+    public static int scoRe = 0;
+    public static int cHeck = 0;
+    public static int mCheck = 0;
+    public static int checkCozinha = 0;
+    public static int CheckMesa = 0;
+}
