@@ -174,6 +174,7 @@ namespace UnityEngine
             }
             foreach (GameObject go in objects.ToArray()) go.Destroy();
             scene = new Scene { buildIndex = index, name = scenes[index].Item1 };
+            Console.WriteLine("scene " + scene.name);
             building = true;
             try
             {
@@ -183,7 +184,6 @@ namespace UnityEngine
             {
                 building = false;
             }
-            Console.WriteLine("scene " + scene.name);
             Wake(Behaviours(objects));
             StartNew();
         }
