@@ -46,8 +46,8 @@ public class ThirdPersonMovement : MonoBehaviour
             transform.rotation = Quaternion.Euler(0f, angle, 0f);
 
             Vector3 moveDir = Quaternion.Euler(0f, targetAngle, 0f) * Vector3.forward;
-            // The move ignores speed and gravity, moving one unit per second along moveDir.
-            controller.Move(moveDir.normalized * Time.deltaTime);
+            // The move ignores gravity, moving speed units per second along moveDir.
+            controller.Move(moveDir.normalized * speed * Time.deltaTime);
 
             // Restarts the walk state every frame while input is held.
             anim.Play("WALK00_F");
