@@ -61,11 +61,9 @@ public class MisakiEmo : MonoBehaviour
         sprite5.sortingOrder = 0;
         sprite5.sortingLayerName = "over";
 
-        // sprite6 never gets its layer set here, so its sorting only stays comparable if it is
-        // already on "over".
         sprite6.sortingOrder = 0;
 
-        sprite.sortingLayerName = "over";
+        sprite6.sortingLayerName = "over";
     }
 
     /// <summary>
@@ -90,7 +88,7 @@ public class MisakiEmo : MonoBehaviour
 
         sprite6.sortingOrder = 0;
 
-        sprite.sortingLayerName = "over";
+        sprite6.sortingLayerName = "over";
     }
 
     /// <summary>
@@ -115,7 +113,7 @@ public class MisakiEmo : MonoBehaviour
 
         sprite6.sortingOrder = 0;
 
-        sprite.sortingLayerName = "over";
+        sprite6.sortingLayerName = "over";
     }
 
     /// <summary>
@@ -140,7 +138,7 @@ public class MisakiEmo : MonoBehaviour
 
         sprite6.sortingOrder = 0;
 
-        sprite.sortingLayerName = "over";
+        sprite6.sortingLayerName = "over";
     }
 
     /// <summary>
@@ -165,7 +163,7 @@ public class MisakiEmo : MonoBehaviour
 
         sprite6.sortingOrder = 0;
 
-        sprite.sortingLayerName = "over";
+        sprite6.sortingLayerName = "over";
     }
 
     /// <summary>
@@ -190,7 +188,7 @@ public class MisakiEmo : MonoBehaviour
 
         sprite6.sortingOrder = 10;
 
-        sprite.sortingLayerName = "over";
+        sprite6.sortingLayerName = "over";
     }
 
 
