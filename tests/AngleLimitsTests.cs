@@ -2,9 +2,6 @@ using EVRILIA;
 using UnityEngine;
 using Xunit;
 
-// The tests share static state (Variaveis, the stand-in's scene), so none runs beside another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class AngleLimitsTests
 {
     static readonly Vector3 side = new Vector3(1f, 0f, 0f);

@@ -3,6 +3,10 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using Xunit;
+
+// The tests share static state (Variaveis, the stand-in's scene), so none runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// A play session through examples/Play, as the player gives it commands: the counters start at 0,

@@ -58,15 +58,7 @@ namespace UnityEngine
 
         public static void DestroyImmediate(Object obj)
         {
-            if (obj is GameObject go && go)
-            {
-                go.Destroy();
-            }
-            else if (obj is Component c && c)
-            {
-                c.gameObject.components.Remove(c);
-                c.destroyed = true;
-            }
+            if (obj is GameObject go && go) go.Destroy();
         }
     }
 
