@@ -1,6 +1,5 @@
 // Plain stand-in for the Unity engine: objects, components and behaviours. It holds only what the
 // game's scripts call; the scene, the frames and the messages are run by PlayMode.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -258,7 +257,7 @@ namespace UnityEngine
 
         internal void Step()
         {
-            done = true;
+            done = true; // a routine that throws is over
             done = !routine.MoveNext();
             frame = PlayMode.frameCount;
             time = routine.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0f;

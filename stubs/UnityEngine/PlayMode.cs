@@ -88,7 +88,7 @@ namespace UnityEngine
         /// </summary>
         public static bool Pending
         {
-            get { return Behaviours(objects).Any(b => b.gameObject.activeInHierarchy && b.coroutines.Count > 0); }
+            get { return Behaviours(objects).Any(b => b.coroutines.Count > 0); }
         }
 
         /// <summary>
