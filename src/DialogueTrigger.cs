@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Opens the dialogue and the talk camera while T is held.
+/// Opens the dialogue and the talk camera when T is pressed.
 /// </summary>
 public class DialogueTrigger : MonoBehaviour
 {
@@ -9,9 +9,8 @@ public class DialogueTrigger : MonoBehaviour
 
     private void Update()
     {
-        // GetKey is true every held frame, so this restarts the dialogue from the first line on
-        // every frame.
-        if(Input.GetKey(KeyCode.T))
+        // GetKeyDown is true once a press, so holding T does not restart the dialogue.
+        if(Input.GetKeyDown(KeyCode.T))
         {
             FindObjectOfType<SwitchCamera>().Talk();
             TriggerDialogue();

@@ -64,6 +64,15 @@ public class DictationEngine : MonoBehaviour
     }
 
     /// <summary>
+    /// Releases the recognizer when a scene change destroys this component, so the next scene's
+    /// recognizer can take the microphone.
+    /// </summary>
+    private void OnDestroy()
+    {
+        CloseDictationEngine();
+    }
+
+    /// <summary>
     /// Inicia o processo de reconhecimento de voz.
     /// </summary>
     private void StartDictationEngine()
@@ -81,8 +90,8 @@ public class DictationEngine : MonoBehaviour
     /// </summary>
     private void CloseDictationEngine()
     {
-        // The null check lets close run before any start; the reference is not cleared, so a
-        // second close disposes the same object again.
+        // The null check lets close run before any start, and the reference is cleared, so a
+        // second close does nothing.
         if (dictationRecognizer != null)
         {
             dictationRecognizer.DictationComplete -= DictationRecognizer_OnDictationComplete;
@@ -94,6 +103,7 @@ public class DictationEngine : MonoBehaviour
                 dictationRecognizer.Stop();
             }
             dictationRecognizer.Dispose();
+            dictationRecognizer = null;
         }
     }
 }

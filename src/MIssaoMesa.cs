@@ -77,6 +77,7 @@ public class MIssaoMesa : MonoBehaviour
             FindObjectOfType<RespostasInteraçãoMesa>().AcertouP(resposta);
         }else{
             spoon = 0;
+            fork = 0;
             knife = 0;
             control = 0;
             FindObjectOfType<RespostasInteraçãoMesa>().EsperavaMais(resposta);

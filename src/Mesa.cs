@@ -23,7 +23,7 @@ public class Mesa : MonoBehaviour
 
     void Update()
     {
-        if(Input.GetKeyDown(KeyCode.Mouse0))
+        if(Input.GetKeyDown(KeyCode.Mouse0) && sentences.Count > 0)
         {
             DisplayNextSetence();
         }

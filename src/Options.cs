@@ -58,14 +58,22 @@ public class Options : MonoBehaviour
         if (options != null)
         {
             // The phrases come from one line per option; they are also the recognizer's keywords
-            // and the button texts.
-            op = options.text.Split('\n');
+            // and the button texts. Windows line endings and empty lines are dropped.
+            op = options.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
         }
 
         // The recognizer is built once in Start from op, so it needs a non-null list; later
         // changes to op are not picked up.
         recognizer = new KeywordRecognizer(op, confidence);
         recognizer.OnPhraseRecognized += Recognizer_OnPhraseRecognized;
+    }
+
+    /// <summary>
+    /// Releases the recognizer, and with it the handler, when the scene unloads.
+    /// </summary>
+    void OnDestroy()
+    {
+        recognizer.Dispose();
     }
 
 
@@ -81,8 +89,8 @@ public class Options : MonoBehaviour
 
     public void loadText()
     {
-        // Every call appends all options again, so repeated calls leave unread entries in the
-        // queue.
+        // Cleared first, so options left unread by an earlier call never shift the labels.
+        sentences.Clear();
         foreach(string op in op)
         {
             sentences.Enqueue(op);
@@ -151,9 +159,9 @@ public class Options : MonoBehaviour
         if (rec.Contains("My name is Lucas"))
         {
             LeanTween.cancel(anim1);
-            // This resets the scale of this object, not the tweened one; the cancel before the
-            // punch stops overlapping punches on the same object.
-            transform.localScale = Vector3.one;
+            // The cancel stops overlapping punches on the same object, and the reset puts back the
+            // scale that the cancelled punch left.
+            anim1.transform.localScale = Vector3.one;
             
             LeanTween.scale(anim1, Vector3.one * 2, tweenTime).setEasePunch();
             FindObjectOfType<MisakiEmo>().MisakiSmile();
@@ -167,7 +175,7 @@ public class Options : MonoBehaviour
         if (rec.Contains("Good morning"))
         {
             LeanTween.cancel(anim2);
-            transform.localScale = Vector3.one;
+            anim2.transform.localScale = Vector3.one;
 
             LeanTween.scale(anim2, Vector3.one * 2, tweenTime).setEasePunch();
             FindObjectOfType<MisakiEmo>().MisakiConf();
@@ -177,7 +185,7 @@ public class Options : MonoBehaviour
         if (rec.Contains("Hello"))
         {
             LeanTween.cancel(anim3);
-            transform.localScale = Vector3.one;
+            anim3.transform.localScale = Vector3.one;
 
             LeanTween.scale(anim3, Vector3.one * 2, tweenTime).setEasePunch();
             FindObjectOfType<MisakiEmo>().MisakiNorm();
@@ -188,7 +196,7 @@ public class Options : MonoBehaviour
         if (rec.Contains("Nice to meet you"))
         {
             LeanTween.cancel(anim4);
-            transform.localScale = Vector3.one;
+            anim4.transform.localScale = Vector3.one;
 
             LeanTween.scale(anim4, Vector3.one * 2, tweenTime).setEasePunch();
             FindObjectOfType<MisakiEmo>().MisakiSmile();

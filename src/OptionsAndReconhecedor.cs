@@ -71,29 +71,29 @@ public class OptionsAndReconhecedor : MonoBehaviour
         {
             // One keyword or displayed option per line; the same array feeds both the buttons and
             // the recognizer, so the text must match the phrases checked in compara1 to compara4
-            // exactly, including any trailing carriage return left by Split.
-            op1 = (options1.text.Split('\n'));
+            // exactly. Splitting on \r too drops Windows line endings, and empty lines are skipped.
+            op1 = (options1.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries));
         }
 
         sentences_Op2 = new Queue<string>();
 
         if (options2 != null)
         {
-            op2 = (options2.text.Split('\n'));
+            op2 = (options2.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries));
         }
 
         sentences_Op3 = new Queue<string>();
 
         if (options3 != null)
         {
-            op3 = (options3.text.Split('\n'));
+            op3 = (options3.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries));
         }
 
         sentences_Op4 = new Queue<string>();
 
         if (options4 != null)
         {
-            op4 = (options4.text.Split('\n'));
+            op4 = (options4.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries));
         }
 
 
@@ -114,6 +114,17 @@ public class OptionsAndReconhecedor : MonoBehaviour
         recognizer4.OnPhraseRecognized += Recognizer_OnPhraseRecognized;
 
         //-------------------------FINAL DA PARTE DO RECONHECEDOR-------------------------- //
+    }
+
+    /// <summary>
+    /// Releases the four recognizers, and with them their handler, when the scene unloads.
+    /// </summary>
+    void OnDestroy()
+    {
+        recognizer.Dispose();
+        recognizer2.Dispose();
+        recognizer3.Dispose();
+        recognizer4.Dispose();
     }
 
     /// <summary>
@@ -427,7 +438,7 @@ public class OptionsAndReconhecedor : MonoBehaviour
 
         if (rec.Equals("He studies Law at college"))
         {
-            FindObjectOfType<AlissonEmo>().AlissonSmile();
+            FindObjectOfType<AlissonEmo>().Alissonconf();
             FindObjectOfType<AlissonDialogue>().dialogueText.text = "Eeee... you got the pronoun wrong, and to think you would miss something so basic";
             interacaoAlisson.Play("Damaged@loop");
             somManager2.GetComponent<RealAudioManager>().Play("3-interação dialogo resp2");

@@ -25,10 +25,10 @@ public class Player : MonoBehaviour
         anim.SetFloat("inputH", inputH);
         anim.SetFloat("inputV", inputV);
 
-        // Speed is 80 times the axis value times the frame time, for example 1 × 80 × 0.02 = 1.6
-        // at 50 fps; because velocity is set directly, the result still depends on frame rate.
-        float moveX = inputH * 80f * Time.deltaTime;
-        float moveZ = inputV * 80f * Time.deltaTime;
+        // Speed is 1.6 times the axis value; velocity is per second and the Rigidbody applies the
+        // frame time itself, so the speed does not depend on frame rate.
+        float moveX = inputH * 1.6f;
+        float moveZ = inputV * 1.6f;
 
         // Sideways movement only applies while moving forward; with no input or backward input,
         // strafing is cancelled.
@@ -37,7 +37,8 @@ public class Player : MonoBehaviour
             moveX = 0f;
         }
 
-        // Both axes are negated, so positive input moves along the negative world X and Z.
-        rbody.velocity = new Vector3(-moveX, 0f, -moveZ);
+        // Both axes are negated, so positive input moves along the negative world X and Z; the
+        // vertical velocity is kept, so gravity still acts.
+        rbody.velocity = new Vector3(-moveX, rbody.velocity.y, -moveZ);
     }
 }

@@ -28,9 +28,9 @@ public class PrimeiroDialogo : MonoBehaviour
 
     void Update()
     {
-        // Every left click advances, but only when an Animator is assigned, so a scene without the
-        // box does not dequeue.
-        if(Input.GetKeyDown(KeyCode.Mouse0) && animator)
+        // Every left click advances, but only when an Animator is assigned and a sentence is left,
+        // so a scene without the box, or a click after the last sentence, does not dequeue.
+        if(Input.GetKeyDown(KeyCode.Mouse0) && animator && sentences.Count > 0)
         {
             DisplayNextSetence();
         }
@@ -67,8 +67,7 @@ public class PrimeiroDialogo : MonoBehaviour
 
     public void DisplayNextSetence()
     {
-        // Dequeue throws on an empty queue, so a click after the last sentence must not reach
-        // here.
+        // Dequeue throws on an empty queue, so Update only calls this while a sentence is left.
         string sentece = sentences.Dequeue();
 
         // Stops the previous typing coroutine so two sentences never type into the same Text at

@@ -23,8 +23,9 @@ public class RealDialogueManager : MonoBehaviour
     void Update(){
         if(Input.GetKeyDown(KeyCode.Mouse0))
         {
-            // Animator truth check is a Unity null test; clicks do nothing when none is assigned.
-            if(animator){
+            // Animator truth check is a Unity null test; clicks do nothing when none is assigned, or
+            // when no line is left.
+            if(animator && sentences.Count > 0){
                 DisplayNextSetence();
             }
         }
@@ -49,7 +50,7 @@ public class RealDialogueManager : MonoBehaviour
     }
 
     public void DisplayNextSetence(){
-        // Dequeue throws when the queue is empty, so a click after the last line fails here.
+        // Dequeue throws when the queue is empty, so Update only calls this while a line is left.
         string sentence = sentences.Dequeue();
         StopAllCoroutines();
         StartCoroutine(TypeSentence(sentence));

@@ -22,9 +22,9 @@ public class TextManagerGuardaRoupa : MonoBehaviour
 
     void Update()
     {
-        if(Input.GetKeyDown(KeyCode.Mouse0))
+        if(Input.GetKeyDown(KeyCode.Mouse0) && sentences.Count > 0)
         {
-            // Runs on every click, even with no text open; an empty queue throws.
+            // Runs on every click while a line is left, so a click with no text open does nothing.
             DisplayNextSetence();
         }
     }
@@ -46,7 +46,8 @@ public class TextManagerGuardaRoupa : MonoBehaviour
     }
 
     public void DisplayNextSetence(){
-        // Throws InvalidOperationException when the queue is empty.
+        // Throws InvalidOperationException when the queue is empty; Update only calls it with a
+        // line left.
         string sentence = sentences.Dequeue();
         StopAllCoroutines();
         StartCoroutine(TypeSentence(sentence));

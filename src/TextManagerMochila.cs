@@ -21,9 +21,9 @@ public class TextManagerMochila : MonoBehaviour
 
     void Update()
     {
-        if(Input.GetKeyDown(KeyCode.Mouse0))
+        if(Input.GetKeyDown(KeyCode.Mouse0) && sentences.Count > 0)
         {
-                // Runs on every click, even with no text open; an empty queue throws.
+                // Runs on a click only while a line is left; with no text open it does nothing.
                 DisplayNextSetence();
         }
     }

@@ -22,9 +22,8 @@ public class TriggerCama : MonoBehaviour
     }
 
     private void Update(){
-        // GetKey is true every frame T is held, restarting the text each frame from its first
-        // line.
-        if(Input.GetKey(KeyCode.T) && camaCustomImagem.enabled){
+        // GetKeyDown is true once a press, so holding T does not restart the text.
+        if(Input.GetKeyDown(KeyCode.T) && camaCustomImagem.enabled){
             FindObjectOfType<TextManagerCama>().StartDialogue(cama);
         }
     }

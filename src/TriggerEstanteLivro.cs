@@ -22,8 +22,8 @@ public class TriggerEstanteLivro : MonoBehaviour
     }
 
     private void Update(){
-        // GetKey fires every frame T is held, restarting the text from the first line each time.
-        if(Input.GetKey(KeyCode.T) && estanteCustomImagem.enabled){
+        // GetKeyDown is true once a press, so holding T does not restart the text.
+        if(Input.GetKeyDown(KeyCode.T) && estanteCustomImagem.enabled){
             FindObjectOfType<TextManagerEstanteLivro>().StartDialogue(estante);
         }
     }

@@ -22,9 +22,8 @@ public class TriggerGuardaRoupa : MonoBehaviour
     }
 
     private void Update(){
-        // GetKey fires every frame T is held, so holding it restarts the text from the first line
-        // repeatedly.
-        if(Input.GetKey(KeyCode.T) && guardaRoupaCustomImagem.enabled){
+        // GetKeyDown is true once a press, so holding T does not restart the text.
+        if(Input.GetKeyDown(KeyCode.T) && guardaRoupaCustomImagem.enabled){
             FindObjectOfType<TextManagerGuardaRoupa>().StartDialogue(guardaRoupa);
         }
     }

@@ -22,8 +22,8 @@ public class TriggerGuitarra : MonoBehaviour
     }
 
     private void Update(){
-        // GetKey fires every frame T is held, restarting the text from the first line.
-        if(Input.GetKey(KeyCode.T) && guitarCustomImagem.enabled){
+        // GetKeyDown is true once a press, so holding T does not restart the text.
+        if(Input.GetKeyDown(KeyCode.T) && guitarCustomImagem.enabled){
             FindObjectOfType<TextManagerGuitarra>().StartDialogue(guitarra);
         }
     }

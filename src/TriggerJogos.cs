@@ -22,8 +22,8 @@ public class TriggerJogos : MonoBehaviour
     }
 
     private void Update(){
-        // GetKey fires every frame T is held, restarting the text from the first line.
-        if(Input.GetKey(KeyCode.T) && jogosCustomImagem.enabled){
+        // GetKeyDown is true once a press, so holding T does not restart the text.
+        if(Input.GetKeyDown(KeyCode.T) && jogosCustomImagem.enabled){
             FindObjectOfType<TextManagerJogos>().StartDialogue(jogos);
         }
     }

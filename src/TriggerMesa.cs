@@ -28,9 +28,9 @@ public class TriggerMesa : MonoBehaviour
 
     void Update()
     {
-        // GetKey fires every frame the key is held, so holding T calls StartDialogue and
-        // increments CheckMesa repeatedly while the image stays enabled.
-        if (Input.GetKey(KeyCode.T) && mesaCustomImagem.enabled == true)
+        // GetKeyDown fires once a press, so each press of T calls StartDialogue and increments
+        // CheckMesa once while the image stays enabled.
+        if (Input.GetKeyDown(KeyCode.T) && mesaCustomImagem.enabled == true)
             
         {
             FindObjectOfType<Mesa>().StartDialogue(mesa);

@@ -28,10 +28,9 @@ public class TriggerMochila : MonoBehaviour
             // Unity.
             DestroyImmediate(objMochila);
         }
-        if(Input.GetKey(KeyCode.T) && mochilaCustomImagem.enabled){
+        if(Input.GetKeyDown(KeyCode.T) && mochilaCustomImagem.enabled){
             FindObjectOfType<TextManagerMochila>().StartDialogue(mochila);
-            // Counts every frame T is held, so mCheck can exceed 1; any positive value means
-            // taken.
+            // Counts once a press of T; any positive value means taken.
             Variaveis.mCheck++;
         }
     }

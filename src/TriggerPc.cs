@@ -22,8 +22,8 @@ public class TriggerPc : MonoBehaviour
     }
 
     private void Update(){
-        // GetKey fires every frame T is held, restarting the text from the first line.
-        if(Input.GetKey(KeyCode.T) && pcCustomImagem.enabled){
+        // GetKeyDown is true once a press, so holding T does not restart the text.
+        if(Input.GetKeyDown(KeyCode.T) && pcCustomImagem.enabled){
             FindObjectOfType<TextManagerPc>().StartDialogue(pc);
         }
     }

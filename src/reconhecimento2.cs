@@ -26,6 +26,14 @@ public class reconhecimento2 : MonoBehaviour
         recognizer.Start();
     }
 
+    /// <summary>
+    /// Releases the recognizer when the scene unloads.
+    /// </summary>
+    void OnDestroy()
+    {
+        recognizer.Dispose();
+    }
+
     void Recognizer_OnPhraseRecognized(PhraseRecognizedEventArgs args)
     {
         Debug.Log(args.text);

@@ -29,6 +29,14 @@ public class reconhecimentoVoz : MonoBehaviour
 
     }
 
+    /// <summary>
+    /// Releases the recognizer when the scene unloads.
+    /// </summary>
+    void OnDestroy()
+    {
+        keywordRecognizer.Dispose();
+    }
+
     private void RecognizedSpeech(PhraseRecognizedEventArgs speech)
     {
         Debug.Log(speech.text);

@@ -29,5 +29,14 @@ public class AngleLimitsTests
         Vector3 inside = AngleLimits.GetAngleVector(side, Vector3.forward, 20f) * 2f;
         Assert.False(limits.ConstrainVector(side, up, Vector3.forward, 0f, 0.02f, ref inside));
         Near(AngleLimits.GetAngleVector(side, Vector3.forward, 20f) * 2f, inside);
+
+        // Behind forward, within limits past 90 degrees, the vector stays behind; one along up stays.
+        AngleLimits largos = new AngleLimits { active = true, min = -180f, max = 180f };
+        Vector3 atras = AngleLimits.GetAngleVector(side, Vector3.forward, 135f);
+        Assert.False(largos.ConstrainVector(side, up, Vector3.forward, 0f, 0.02f, ref atras));
+        Near(AngleLimits.GetAngleVector(side, Vector3.forward, 135f), atras);
+        Vector3 acima = up * 2f;
+        Assert.False(limits.ConstrainVector(side, up, Vector3.forward, 0f, 0.02f, ref acima));
+        Near(up * 2f, acima);
     }
 }

@@ -23,14 +23,15 @@ public class CozinhaTests : Partida
         Jogar("click");
         Assert.False(Aberto("CaixaDialogo"));
 
-        Jogar("exit IntroCozinha", "enter IntroCozinha");
+        Jogar("click", "exit IntroCozinha", "enter IntroCozinha");
         Assert.False(Aberto("CaixaDialogo"));
+        Assert.Empty(Erros());
     }
 
     [Fact]
     public void TableDialogueLeadsToTheCutleryQuizAndThenToAlisson()
     {
-        Jogar("load Cozinha", "enter Mesa", "key T");
+        Jogar("load Cozinha", "click", "enter Mesa", "key T");
         Assert.Equal("Let's set the table.", Texto("TextoDialogo"));
         Assert.Contains("play fala1", Jogar("click"));
         Assert.Equal(10, Rosto("AlissonSorrindo").sortingOrder);
@@ -50,6 +51,7 @@ public class CozinhaTests : Partida
         Assert.Equal("Walking@loop", Estado("Alisson"));
         Assert.Equal(GameObject.Find("PosicaoMesa").transform.position, GameObject.Find("Alisson").GetComponent<NavMeshAgent>().destination);
         Assert.Equal("Now let's talk a little.", Texto("TextoDialogo"));
+        Assert.Empty(Erros());
     }
 
     [Fact]
@@ -64,12 +66,23 @@ public class CozinhaTests : Partida
         // Only the second pair is asked again after a miss.
         Assert.Contains("play vc esta certo", Jogar("press Faca", "press Garfo"));
         Assert.Equal(200, Variaveis.scoRe);
+
+        // A missed first pair with a fork in it leaves no fork behind for the second pair.
+        Jogar("load Cozinha", "press Garfo", "press Colher", "press Colher", "press Faca");
+        Assert.Equal(300, Variaveis.scoRe);
+        Assert.Contains("play vc esta certo", Jogar("press Garfo", "press Faca"));
+        Assert.Equal(400, Variaveis.scoRe);
     }
 
     [Fact]
     public void AlissonsQuestionsAreAnsweredByVoice()
     {
+        // The first answers as a file saved on Windows, with a newline at the end.
         Jogar("load Cozinha");
+        OptionsAndReconhecedor opcoes = Object.FindObjectOfType<OptionsAndReconhecedor>();
+        opcoes.options1 = new TextAsset("Why?\r\nHi, my name is Lucas\r\nNice to meet you\r\nDon't care\r\n");
+        Object.Instantiate(opcoes.gameObject);
+        Object.DestroyImmediate(opcoes.gameObject);
         PorAMesa();
         Assert.Contains("play fala2", Jogar("click"));
         Assert.True(Aberto("PainelRespostas", "AwsOpen"));

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class MisakiTests : Partida
@@ -7,6 +8,8 @@ public class MisakiTests : Partida
     {
         Jogar("load Misaki", "say My name is Lucas");
         Assert.Equal(0, Rosto("MisakiSorrindo").sortingOrder);
+        // One option more than the four labels.
+        Object.FindObjectOfType<Options>().op = new[] { "My name is Lucas", "Good morning", "Hello", "Nice to meet you", "See you" };
 
         Jogar("enter Misaki");
         Assert.True(Mostrado("MisakiAviso"));
@@ -34,6 +37,9 @@ public class MisakiTests : Partida
         // Leaving her also closes the dialogue and turns the camera back.
         Jogar("key T");
         Assert.True(Aberto("CaixaDialogo"));
+        // The options open again as the first time, with no option left over from it.
+        Jogar("press Continuar", "press Continuar");
+        Assert.Equal("My name is Lucas", Texto("Resposta1"));
         Jogar("exit Misaki");
         Assert.False(Aberto("CaixaDialogo"));
         Assert.False(Mostrado("MisakiAviso"));
@@ -49,5 +55,9 @@ public class MisakiTests : Partida
 
         Jogar("wait 25");
         Assert.Equal(new[] { "dictation result still listening" }, Jogar("say still listening"));
+
+        // Another scene ends them all, and the microphone with them.
+        Jogar("load Quarto");
+        Assert.Empty(Jogar("say hello world"));
     }
 }

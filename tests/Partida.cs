@@ -10,11 +10,12 @@ using Xunit;
 
 /// <summary>
 /// A play session through examples/Play, as the player gives it commands: the counters start at 0,
-/// the game's lines are captured, and the session quits when the test ends.
+/// the game's lines and errors are captured, and the session quits when the test ends.
 /// </summary>
 public abstract class Partida : IDisposable
 {
     readonly StringWriter saida = new StringWriter();
+    readonly StringWriter falhas = new StringWriter();
     readonly TextWriter console = Console.Out;
     readonly TextWriter erros = Console.Error;
 
@@ -26,7 +27,7 @@ public abstract class Partida : IDisposable
         Variaveis.checkCozinha = 0;
         Variaveis.CheckMesa = 0;
         Console.SetOut(saida);
-        Console.SetError(TextWriter.Null);
+        Console.SetError(falhas);
         Scenes.Register();
     }
 
@@ -39,6 +40,11 @@ public abstract class Partida : IDisposable
         foreach (string comando in comandos) Program.Run(comando);
         return saida.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
     }
+
+    /// <summary>
+    /// The error lines that the game wrote since the session began, as Unity's console would show.
+    /// </summary>
+    protected string[] Erros() { return falhas.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries); }
 
     protected static string Texto(string nome) { return GameObject.Find(nome).GetComponent<Text>().text; }
 

@@ -8,7 +8,7 @@ public class QuartoTests : Partida
     [Fact]
     public void IntroShowsFiveLinesWithTheirVoices()
     {
-        Assert.Contains("play fala1", Jogar("load Quarto", "enter Intro"));
+        Assert.Contains("play fala1", Jogar("load Quarto", "click", "enter Intro"));
         Assert.Equal("Good morning! This is your room.", Texto("TextoDialogo"));
         Assert.Contains("play fala2", Jogar("click"));
         Assert.Contains("play fala3", Jogar("click"));
@@ -18,6 +18,11 @@ public class QuartoTests : Partida
         Jogar("click");
         Assert.Equal("Then go to the kitchen.", Texto("TextoDialogo"));
         Assert.False(Aberto("CaixaDialogo"));
+
+        // Clicks before the intro and after its last line advance nothing and fail nowhere.
+        Jogar("click");
+        Assert.Equal("Then go to the kitchen.", Texto("TextoDialogo"));
+        Assert.Empty(Erros());
     }
 
     [Fact]
@@ -37,6 +42,8 @@ public class QuartoTests : Partida
             Assert.NotEqual(primeira, Texto(nome + "Texto"));
             Assert.False(Aberto(nome + "Caixa"));
         }
+        // A click advances only the open text; the closed ones have nothing left and fail nowhere.
+        Assert.Empty(Erros());
     }
 
     [Fact]
@@ -50,6 +57,10 @@ public class QuartoTests : Partida
         Jogar("click");
         Assert.False(Aberto("MochilaCaixa"));
         Assert.Equal("50", Texto("Pontos"));
+
+        Jogar("click");
+        Assert.Equal("50", Texto("Pontos"));
+        Assert.Empty(Erros());
     }
 
     [Fact]
@@ -73,6 +84,10 @@ public class QuartoTests : Partida
         // moving forward.
         Jogar("load Cozinha", "axis Horizontal 1");
         Rigidbody body = GameObject.Find("Player").GetComponent<Rigidbody>();
+        Assert.Equal("(-1.60, 0.00, -1.60)", body.velocity.ToString());
+        // Shorter frames keep the speed: the Rigidbody applies the frame time itself.
+        Time.timeScale = 0.5f;
+        Jogar("wait 0.02");
         Assert.Equal("(-1.60, 0.00, -1.60)", body.velocity.ToString());
         Jogar("axis Vertical 0");
         Assert.Equal(Vector3.zero, body.velocity);

@@ -63,13 +63,17 @@ namespace EVRILIA
 			Vector3 upComponent = Vector3.Project(vector, basisUp);
 			Vector3 planeVector = vector - upComponent;
 			float magnitude = planeVector.magnitude;
-			// When the vector is parallel to up, magnitude is zero, and dividing by it gives NaN.
+			// A vector parallel to up has no in-plane direction to limit, so it is left as it is.
+			if (magnitude == 0f)
+			{
+				return false;
+			}
 			float sideSine = Vector3.Dot(planeVector / magnitude, basisSide);
-			// The clamp keeps Asin inside its domain despite rounding error.
+			// The clamp keeps the sine within -1..1 despite rounding error.
 			sideSine = Mathf.Clamp(sideSine, -1f, 1f);
-			// Converts to degrees; this measures only the side angle, so a backward vector maps to
-			// the same angle as its forward mirror.
-			float angle = 57.29578f * Mathf.Asin(sideSine);
+			// Converts to degrees; the forward part tells a backward vector from its forward
+			// mirror, so the angle spans -180 to 180.
+			float angle = 57.29578f * Mathf.Atan2(sideSine, Vector3.Dot(planeVector / magnitude, basisForward));
 			float springForce = -angle * springStrength;
 			// The spring pulls toward zero: for an angle of 30, a strength of 100 and a dt of
 			// 0.02, the change is −30 × 100 × 0.0004 = −1.2 degrees.

@@ -150,11 +150,16 @@ namespace UnityEngine
 
         internal void Destroy()
         {
+            if (destroyed) return;
             foreach (Transform child in transform.children.ToArray())
             {
                 child.gameObject.Destroy();
             }
             transform.parent = null;
+            foreach (Component c in components)
+            {
+                if (c is MonoBehaviour b && b.stage > 0) PlayMode.Send(b, "OnDestroy");
+            }
             destroyed = true;
             foreach (Component c in components) c.destroyed = true;
             PlayMode.objects.Remove(this);

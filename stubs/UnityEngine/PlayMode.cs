@@ -239,7 +239,7 @@ namespace UnityEngine
         /// <summary>
         /// Calls the behaviour's method of that name, private ones too, as Unity sends messages.
         /// </summary>
-        static void Send(MonoBehaviour b, string message, params object[] args)
+        internal static void Send(MonoBehaviour b, string message, params object[] args)
         {
             Type type = b.GetType();
             if (!messages.TryGetValue((type, message), out MethodInfo method))

@@ -33,7 +33,7 @@ namespace UnityEngine.Windows.Speech
     /// spaces aside), with the keyword as it was given. A typed phrase is heard with certainty, so
     /// every minimum confidence passes.
     /// </summary>
-    public sealed class KeywordRecognizer
+    public sealed class KeywordRecognizer : IDisposable
     {
         internal static readonly List<KeywordRecognizer> running = new List<KeywordRecognizer>();
         readonly string[] keywords;
@@ -55,6 +55,8 @@ namespace UnityEngine.Windows.Speech
         }
 
         public void Stop() { running.Remove(this); }
+
+        public void Dispose() { Stop(); }
 
         internal void Hear(string phrase)
         {
