@@ -34,12 +34,13 @@ public class MisakiTests : Partida
         Assert.False(Aberto("CaixaDialogo"));
         Assert.Equal("Third Person Camera", Estado("SwitchCamera"));
 
-        // Leaving her also closes the dialogue and turns the camera back.
+        // Talking again opens the options as the first time, with no option left over from it.
         Jogar("key T");
         Assert.True(Aberto("CaixaDialogo"));
-        // The options open again as the first time, with no option left over from it.
         Jogar("press Continuar", "press Continuar");
         Assert.Equal("My name is Lucas", Texto("Resposta1"));
+
+        // Leaving her also closes the dialogue and turns the camera back.
         Jogar("exit Misaki");
         Assert.False(Aberto("CaixaDialogo"));
         Assert.False(Mostrado("MisakiAviso"));
