@@ -9,12 +9,12 @@ public class Intro : MonoBehaviour
     {
         // The shared counter makes this fire once; any other script raising it also suppresses the
         // intro.
-        if (Variaveis.cHeck == 0)
+        if (Variaveis.check == 0)
         {
             if (other.CompareTag("Player"))
             {
                 FindObjectOfType<RealDialogueTrigger>().TriggerDialogue();
-                Variaveis.cHeck++;
+                Variaveis.check++;
             }
            
         }

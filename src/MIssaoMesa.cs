@@ -71,7 +71,7 @@ public class MIssaoMesa : MonoBehaviour
         // Exactly one spoon and one knife pass. A failure resets control to 0 so the first pair is
         // retried.
         if(spoon == 1 && knife == 1){
-            Variaveis.scoRe +=100;
+            Variaveis.score +=100;
             spoon = 0;
             knife = 0;
             FindObjectOfType<RespostasInteraçãoMesa>().AcertouP(resposta);
@@ -88,7 +88,7 @@ public class MIssaoMesa : MonoBehaviour
         // Exactly one fork and one knife. A failure sets control to 2 so only the second pair is
         // retried and the next two picks reach 4 again.
         if(fork == 1 && knife == 1){
-            Variaveis.scoRe +=100;
+            Variaveis.score +=100;
             fork = 0;
             knife = 0;
             FindObjectOfType<RespostasInteraçãoMesa>().EstaCerto(resposta);

@@ -12,15 +12,15 @@ public class ScoreManager : MonoBehaviour
     {
         // Reads the static total every frame, so points added anywhere else appear on the next
         // frame.
-        score = Variaveis.scoRe;
+        score = Variaveis.score;
         scoreText.text = score.ToString();
     }
 
     public void TakeObj(){
-        Variaveis.scoRe +=50;
+        Variaveis.score +=50;
     }
 
     public void CorrectAnswer(){
-        Variaveis.scoRe +=100;
+        Variaveis.score +=100;
     }
 }

@@ -13,7 +13,7 @@ public class ScoreShow : MonoBehaviour
     void Start()
     {
         // Taken once at scene start, so later changes to the shared score are not shown here.
-        scoreTotal = Variaveis.scoRe;
+        scoreTotal = Variaveis.score;
         scoreTotalText.text = scoreTotal.ToString();
         ClassificationResult();
     }

@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class Variaveis : MonoBehaviour
 {
-    public static int scoRe = 0;
-    public static int cHeck = 0;
+    public static int score = 0;
+    public static int check = 0;
     public static int mCheck = 0;
     public static int checkCozinha = 0;
     public static int CheckMesa = 0;

@@ -40,12 +40,12 @@ public class CozinhaTests : Partida
 
         Assert.Contains("play esperava mais de vc", Jogar("press Colher", "press Copo"));
         Assert.Equal(10, Rosto("AlissonDor").sortingOrder);
-        Assert.Equal(0, Variaveis.scoRe);
+        Assert.Equal(0, Variaveis.score);
         Assert.Contains("play acertou o primeiro", Jogar("press Colher", "press Faca"));
-        Assert.Equal(100, Variaveis.scoRe);
+        Assert.Equal(100, Variaveis.score);
 
         Assert.Equal(new[] { "play vc esta certo", "pause fritura", "play fala1" }, Jogar("press Garfo", "press Faca"));
-        Assert.Equal(200, Variaveis.scoRe);
+        Assert.Equal(200, Variaveis.score);
         Assert.False(Aberto("Talheres"));
         Assert.Equal("Alisson Camera", Estado("SwitchCam"));
         Assert.Equal("Walking@loop", Estado("Alisson"));
@@ -58,20 +58,20 @@ public class CozinhaTests : Partida
     public void CutleryPairsCountOnlyWithExactlyOneOfEachAndAWrongSecondPairIsAskedAgain()
     {
         Jogar("load Cozinha", "press Colher", "press Colher");
-        Assert.Equal(0, Variaveis.scoRe);
+        Assert.Equal(0, Variaveis.score);
         Jogar("press Faca", "press Colher", "press Garfo", "press Garfo");
-        Assert.Equal(100, Variaveis.scoRe);
+        Assert.Equal(100, Variaveis.score);
         Assert.True(Aberto("CaixaResposta"));
 
         // Only the second pair is asked again after a miss.
         Assert.Contains("play vc esta certo", Jogar("press Faca", "press Garfo"));
-        Assert.Equal(200, Variaveis.scoRe);
+        Assert.Equal(200, Variaveis.score);
 
         // A missed first pair with a fork in it leaves no fork behind for the second pair.
         Jogar("load Cozinha", "press Garfo", "press Colher", "press Colher", "press Faca");
-        Assert.Equal(300, Variaveis.scoRe);
+        Assert.Equal(300, Variaveis.score);
         Assert.Contains("play vc esta certo", Jogar("press Garfo", "press Faca"));
-        Assert.Equal(400, Variaveis.scoRe);
+        Assert.Equal(400, Variaveis.score);
     }
 
     [Fact]
@@ -96,24 +96,24 @@ public class CozinhaTests : Partida
         Assert.Equal(10, Rosto("AlissonDor").sortingOrder);
         Assert.Equal("KneelDown", Estado("Alisson"));
         Assert.False(Aberto("PainelRespostas", "AwsOpen"));
-        Assert.Equal(200, Variaveis.scoRe);
+        Assert.Equal(200, Variaveis.score);
 
         Assert.Contains("play fala4", Jogar("click", "click"));
         Assert.Equal("I went to the mall last friday", Texto("Opcao1"));
         Assert.Contains("play 2-interação dialogo resp1", Jogar("say I went to the mall last friday"));
         Assert.Equal("Salute", Estado("Alisson"));
-        Assert.Equal(300, Variaveis.scoRe);
+        Assert.Equal(300, Variaveis.score);
 
         Jogar("click");
         Assert.Equal("She studies Law at college", Texto("Opcao4"));
         Assert.Contains("play 3-interação dialogo resp4", Jogar("say She studies Law at college"));
         Assert.Equal(10, Rosto("AlissonFeliz").sortingOrder);
-        Assert.Equal(400, Variaveis.scoRe);
+        Assert.Equal(400, Variaveis.score);
 
         Assert.Contains("play fala9", Jogar("click", "click", "click", "click"));
         Assert.Contains("play 4-interação dialogo resp2", Jogar("say English is not as complicated as you think"));
         Assert.Equal("Congratulations! you really prepared for today, I'm proud of you", Texto("TextoDialogo"));
-        Assert.Equal(500, Variaveis.scoRe);
+        Assert.Equal(500, Variaveis.score);
 
         Jogar("click", "click", "click", "click");
         Assert.False(Aberto("CaixaDialogo"));
@@ -146,12 +146,12 @@ public class CozinhaTests : Partida
     {
         foreach ((int pontos, string nota) in new[] { (650, "A"), (351, "B"), (350, "C"), (150, "D"), (50, "F") })
         {
-            Variaveis.scoRe = pontos;
+            Variaveis.score = pontos;
             Assert.Contains("play Nota " + nota, Jogar("load Resultado"));
             Assert.Equal(new[] { "IsOpen_" + nota }, PlayMode.TrueBools(GameObject.Find("Notas").GetComponent<Animator>()));
         }
 
-        Variaveis.scoRe = 700;
+        Variaveis.score = 700;
         Assert.DoesNotContain(Jogar("load Resultado"), linha => linha.StartsWith("play"));
         Assert.False(Aberto("CaixaTexto"));
     }

@@ -21,8 +21,8 @@ public abstract class Partida : IDisposable
 
     protected Partida()
     {
-        Variaveis.scoRe = 0;
-        Variaveis.cHeck = 0;
+        Variaveis.score = 0;
+        Variaveis.check = 0;
         Variaveis.mCheck = 0;
         Variaveis.checkCozinha = 0;
         Variaveis.CheckMesa = 0;
