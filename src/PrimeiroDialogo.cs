@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public class PrimeiroDialogo : MonoBehaviour
 {
-    public UnityEngine.GameObject som;
+    public GameObject som;
     public Text nameText;
     public Text dialogueText;
 

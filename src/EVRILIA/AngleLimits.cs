@@ -27,7 +27,7 @@ namespace EVRILIA
 		/// </summary>
 		public static Vector3 GetAngleVector(Vector3 sideVector, Vector3 forwardVector, float degrees)
 		{
-			float radians = 0.0174532924f * degrees;
+			float radians = Mathf.Deg2Rad * degrees;
 			return Mathf.Sin(radians) * sideVector + Mathf.Cos(radians) * forwardVector;
 		}
 
@@ -73,20 +73,18 @@ namespace EVRILIA
 			sideSine = Mathf.Clamp(sideSine, -1f, 1f);
 			// Converts to degrees; the forward part tells a backward vector from its forward
 			// mirror, so the angle spans -180 to 180.
-			float angle = 57.29578f * Mathf.Atan2(sideSine, Vector3.Dot(planeVector / magnitude, basisForward));
+			float angle = Mathf.Rad2Deg * Mathf.Atan2(sideSine, Vector3.Dot(planeVector / magnitude, basisForward));
 			float springForce = -angle * springStrength;
 			// The spring pulls toward zero: for an angle of 30, a strength of 100 and a dt of
 			// 0.02, the change is −30 × 100 × 0.0004 = −1.2 degrees.
 			angle += springForce * deltaTime * deltaTime;
-			float minAngle = this.min;
-			float maxAngle = this.max;
 			float unclampedAngle = angle;
-			angle = Mathf.Clamp(angle, minAngle, maxAngle);
+			angle = Mathf.Clamp(angle, min, max);
 			// Picks the limit on the same side as the angle, so the falloff ratio is always
 			// between 0 and 1.
-			float limit = (angle >= 0.0) ? maxAngle : minAngle;
+			float limit = (angle >= 0f) ? max : min;
 			angle = ComputeFalloff(angle, limit) * limit;
-			float radians = 0.0174532924f * angle;
+			float radians = Mathf.Deg2Rad * angle;
 			// Rebuilds the vector from the limited angle, keeping its in-plane length.
 			Vector3 newVector = Mathf.Sin(radians) * basisSide + Mathf.Cos(radians) * basisForward;
 			newVector *= magnitude;

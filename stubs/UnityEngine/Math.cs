@@ -126,6 +126,7 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float Deg2Rad = 0.0174532924f;
         public const float Rad2Deg = 57.29578f;
 
         public static float Sin(float f) { return (float)Math.Sin(f); }
