@@ -135,15 +135,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Sends OnApplicationQuit, then ends the play session: the scene, the recognizers, the
-        /// input and the clock are cleared, as for a new start.
+        /// Sends OnApplicationQuit, then ends the play session: the scene is destroyed (its scripts
+        /// release their recognizers), and the input and the clock are cleared, as for a new start.
         /// </summary>
         public static void Quit()
         {
             foreach (MonoBehaviour b in Behaviours(objects)) Send(b, "OnApplicationQuit");
             foreach (GameObject go in objects.ToArray()) go.Destroy();
-            KeywordRecognizer.running.Clear();
-            DictationRecognizer.running.Clear();
             keys.Clear();
             axes.Clear();
             pendingScene = null;
